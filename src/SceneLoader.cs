@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SceneLoader : MonoBehaviour {
+	public string scene;
+	
+	public void Load() {
+		Application.LoadLevel(scene);
+	}
+}
