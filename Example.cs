@@ -17,8 +17,8 @@ while (!Application.quit && (line = Console.ReadLine()) != null)
 	if (parts[0] == "load")
 		new SceneLoader { scene = parts[1] }.Load();
 	Time.deltaTime = parts[0] == "wait" ? value : 0.02f;
-	pointer.SendMessage("FixedUpdate");
 	pointer.SendMessage("Update");
+	pointer.SendMessage("FixedUpdate");
 	quitTimed.SendMessage("Update");
 	Console.WriteLine($"{pointer.rigidbody2D.velocity.x} {pointer.rigidbody2D.velocity.y} {Screen.lockCursor}");
 }

@@ -25,7 +25,8 @@ public class Pointer : MonoBehaviour
 
 		if (Input.GetAxis("Horizontal") == 0 && Input.GetAxis("Vertical") == 0)
 		{
-			rigidbody2D.velocity = new Vector2(Input.GetAxis("Mouse X"), Input.GetAxis("Mouse Y")) * mouseSpeed;
+			if (Input.touchCount == 0)
+				rigidbody2D.velocity = new Vector2(Input.GetAxis("Mouse X"), Input.GetAxis("Mouse Y")) * mouseSpeed;
 		}
 		else
 		{
